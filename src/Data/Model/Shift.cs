@@ -1,0 +1,7 @@
+namespace CafeSqlLite.Data.Model
+{
+    public class Shift
+    {
+        public int ShiftId { get; set; }
+    }
+}

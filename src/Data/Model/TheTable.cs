@@ -1,0 +1,7 @@
+namespace CafeSqlLite.Data.Model
+{
+    public class TheTable
+    {
+        public int TheTableId { get; set; }
+    }
+}

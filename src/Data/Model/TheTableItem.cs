@@ -1,0 +1,7 @@
+namespace CafeSqlLite.Data.Model
+{
+    public class TheTableItem
+    {
+        public int TheTableItemId { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace CafeSqlLite.Data.Model
+{
+    public class User
+    {
+        public int UserId { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace CafeSqlLite.Data.Model
+{
+    public class UserType
+    {
+        public int UserTypeId { get; set; }
+    }
+}
