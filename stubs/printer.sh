@@ -7,6 +7,6 @@ export DEBIAN_FRONTEND=noninteractive
 command -v cupsd >/dev/null && [ -e /usr/lib/cups/backend/cups-pdf ] ||
     apt-get install -y -q cups printer-driver-cups-pdf
 pgrep -x cupsd >/dev/null || cupsd
-for i in $(seq 30); do lpstat -r >/dev/null 2>&1 && break; sleep 1; done
+for i in $(seq 30); do lpstat -r 2>/dev/null | grep -qx "scheduler is running" && break; sleep 1; done
 lpadmin -p PDF -E -v cups-pdf:/ -m lsb/usr/cups-pdf/CUPS-PDF_opt.ppd
 lpadmin -d PDF
