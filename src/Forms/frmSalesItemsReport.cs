@@ -85,6 +85,7 @@ namespace CafeSqlLite.Forms
                             // حساب الارتفاع بناء على صورة المربعة
                             Rectangle rect = new Rectangle((paperWidth - imageHeight) / 2, (int)y, imageHeight, imageHeight);
                             e.Graphics.DrawImage(img, rect); // رسم الصورة
+                            img.Dispose();
                         }
                     }
                 }
@@ -114,6 +115,7 @@ namespace CafeSqlLite.Forms
                 printY = y;
             }
 
+            Font rowFont = new Font("Tahoma", 7);
             for (; printRowIndex < dgvDetails.Rows.Count; printRowIndex++)
             {
                 DataGridViewRow row = dgvDetails.Rows[printRowIndex];
@@ -126,9 +128,9 @@ namespace CafeSqlLite.Forms
                     // Columns run right to left, and each string ends at its x. With paperWidth
                     // 228, the name ends at 216, the quantity at 228/2 + 15 - 50 = 79 and the
                     // value at 32.
-                    g.DrawString(row.Cells["ItemName"].Value?.ToString(), new Font("Tahoma", 7), Brushes.Black, new PointF(qtyX, printY), rightAlign);
-                    g.DrawString(row.Cells["Qty"].Value?.ToString(), new Font("Tahoma", 7), Brushes.Black, new PointF(nameX - 50, printY), rightAlign);
-                    g.DrawString(row.Cells["Total2"].Value?.ToString(), new Font("Tahoma", 7), Brushes.Black, new PointF(valueX + 20, printY), rightAlign);
+                    g.DrawString(row.Cells["ItemName"].Value?.ToString(), rowFont, Brushes.Black, new PointF(qtyX, printY), rightAlign);
+                    g.DrawString(row.Cells["Qty"].Value?.ToString(), rowFont, Brushes.Black, new PointF(nameX - 50, printY), rightAlign);
+                    g.DrawString(row.Cells["Total2"].Value?.ToString(), rowFont, Brushes.Black, new PointF(valueX + 20, printY), rightAlign);
 
                     printY += lineHeight;
                     g.DrawLine(Pens.Gray, x, printY, textX, printY);
@@ -139,6 +141,7 @@ namespace CafeSqlLite.Forms
                     total = row.Cells["Total2"].Value?.ToString();
                 }
             }
+            rowFont.Dispose();
 
             printY += 8;
             g.DrawLine(Pens.Black, x, printY, textX, printY);
