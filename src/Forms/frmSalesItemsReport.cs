@@ -61,8 +61,8 @@ namespace CafeSqlLite.Forms
             float textX = paperWidth;
             string total = "";
 
-            float qtyX = paperWidth - 12;
-            float nameX = paperWidth / 2 + 15;
+            float nameX = paperWidth - 12;
+            float qtyX = paperWidth / 2 + 15;
             float valueX = 12; // مكان القيمة يسار
             int lineHeight = 15;
 
@@ -106,7 +106,7 @@ namespace CafeSqlLite.Forms
                 g.DrawLine(Pens.Black, x, y, textX, y);
                 y += 4;
                 g.DrawString("الصنف", new Font("Tahoma", 7, FontStyle.Bold), Brushes.Black, new PointF(paperWidth - 10, y), rightAlign);
-                g.DrawString("الكمية", new Font("Tahoma", 7, FontStyle.Bold), Brushes.Black, new PointF(nameX - (50), y), rightAlign);
+                g.DrawString("الكمية", new Font("Tahoma", 7, FontStyle.Bold), Brushes.Black, new PointF(qtyX - 50, y), rightAlign);
                 g.DrawString("القيمة", new Font("Tahoma", 7, FontStyle.Bold), Brushes.Black, new PointF(valueX + 20, y), rightAlign);
                 y += 13;
                 g.DrawLine(Pens.Gray, x, y, textX, y);
@@ -128,8 +128,8 @@ namespace CafeSqlLite.Forms
                     // Columns run right to left, and each string ends at its x. With paperWidth
                     // 228, the name ends at 216, the quantity at 228/2 + 15 - 50 = 79 and the
                     // value at 32.
-                    g.DrawString(row.Cells["ItemName"].Value?.ToString(), rowFont, Brushes.Black, new PointF(qtyX, printY), rightAlign);
-                    g.DrawString(row.Cells["Qty"].Value?.ToString(), rowFont, Brushes.Black, new PointF(nameX - 50, printY), rightAlign);
+                    g.DrawString(row.Cells["ItemName"].Value?.ToString(), rowFont, Brushes.Black, new PointF(nameX, printY), rightAlign);
+                    g.DrawString(row.Cells["Qty"].Value?.ToString(), rowFont, Brushes.Black, new PointF(qtyX - 50, printY), rightAlign);
                     g.DrawString(row.Cells["Total2"].Value?.ToString(), rowFont, Brushes.Black, new PointF(valueX + 20, printY), rightAlign);
 
                     printY += lineHeight;
@@ -146,7 +146,7 @@ namespace CafeSqlLite.Forms
             printY += 8;
             g.DrawLine(Pens.Black, x, printY, textX, printY);
             printY += 4;
-            g.DrawString(":الإجمالي", new Font("Tahoma", 7, FontStyle.Bold), Brushes.Black, new PointF(qtyX, printY), rightAlign);
+            g.DrawString(":الإجمالي", new Font("Tahoma", 7, FontStyle.Bold), Brushes.Black, new PointF(nameX, printY), rightAlign);
             g.DrawString(total, new Font("Tahoma", 7), Brushes.Black, new PointF(valueX + 20, printY), rightAlign);
 
             printY += 14;
@@ -156,7 +156,7 @@ namespace CafeSqlLite.Forms
             printY += 16;
             g.DrawLine(Pens.Black, x, printY, textX, printY);
             printY += 4;
-            g.DrawString($"{DateTime.Now.ToString("hh:mm:ss tt")}", new Font("Tahoma", 7), Brushes.Black, new PointF((paperWidth - 50) / 2, printY));
+            g.DrawString(DateTime.Now.ToString("hh:mm:ss tt"), new Font("Tahoma", 7), Brushes.Black, new PointF((paperWidth - 50) / 2, printY));
 
             // Reset so the next Print call starts again with the logo and header. The whole report
             // is always drawn on one page.
@@ -182,7 +182,7 @@ namespace CafeSqlLite.Forms
             var sales = new clsSales().LoadAll()
                 .Where(s => (s.CreateOn >= fromDate) && (s.CreateOn < toDate))
                 .ToDictionary(x => x.SalesId);
-            var newItemDetailList2 = new clsSalesDetails()
+            var itemTotals = new clsSalesDetails()
                 .LoadAll()
                 .Where(w => sales.ContainsKey(w.SalesId))
                 .GroupBy(g => g.ItemId)
@@ -201,7 +201,7 @@ namespace CafeSqlLite.Forms
                     };
                 }).ToList();
             double total = 0;
-            foreach (var item in newItemDetailList2)
+            foreach (var item in itemTotals)
             {
                 dgvDetails.Rows.Add(
                      item.ItemCategoryName,
@@ -215,7 +215,7 @@ namespace CafeSqlLite.Forms
             }
             // The total row is added only when at least one item was sold, so an empty range
             // leaves the grid empty and printing does nothing.
-            if (newItemDetailList2.Count > 0)
+            if (itemTotals.Count > 0)
             {
                 dgvDetails.Rows.Add("", "الاجمالي", "", total.ToString("N0"));
             }
