@@ -1,6 +1,5 @@
 using CafeSqlLite.Data.Model;
 using Microsoft.EntityFrameworkCore;
-using CafeSqlLite.Data;
 using System.Windows.Forms;
 using System.IO;
 
@@ -10,8 +9,8 @@ namespace CafeSqlLite.Data
     {
         protected override void OnConfiguring(DbContextOptionsBuilder optionsBuilder)
         {
-            string exeFile = System.Windows.Forms.Application.StartupPath;
-            string dbPath = Path.Combine(exeFile, "CafeSqlLiteDB.db");
+            string exeFolder = Application.StartupPath;
+            string dbPath = Path.Combine(exeFolder, "CafeSqlLiteDB.db");
             optionsBuilder.UseSqlite($"FileName={dbPath}");
         }
 
